@@ -704,7 +704,7 @@ public class UIManager : MonoBehaviour
         {
             if(firstResult > 0)
             {
-                TextPosition1.text = "1. " + firstResult.ToString() + menuManager.GetValue("points");
+                TextPosition1.text = "1. " + firstResult.ToString() + " " + menuManager.GetValue("points");
             }
             
         }
@@ -713,7 +713,7 @@ public class UIManager : MonoBehaviour
         {
             if (secondResult > 0)
             {
-                TextPosition2.text = "2. " + secondResult.ToString() + menuManager.GetValue("points");
+                TextPosition2.text = "2. " + secondResult.ToString() + " " + menuManager.GetValue("points");
             }
 
         }
@@ -722,7 +722,7 @@ public class UIManager : MonoBehaviour
         {
             if (thirdResult > 0)
             {
-                TextPosition3.text = "3. " + thirdResult.ToString() + menuManager.GetValue("points");
+                TextPosition3.text = "3. " + thirdResult.ToString() + " " + menuManager.GetValue("points");
             }
 
         }
