@@ -772,8 +772,8 @@ public class UIManager : MonoBehaviour
         
         if (GlobalControl.Instance.gameType == 1)
         {
-            int andwer = int.Parse(TextOption1.text);
-            verifyChoice(andwer);
+            int answer = int.Parse(TextOption1.text);
+            verifyChoice(answer);
         }
         else if (GlobalControl.Instance.gameType == 2)
         {
