@@ -748,8 +748,7 @@ public class UIManager : MonoBehaviour
             }
             else
             {
-                int invalue = (int)timeLeft;
-                TextTime.text = menuManager.GetValue("time")+": " + invalue.ToString();
+                TextTime.text = menuManager.GetValue("time")+": " + ((int)timeLeft).ToString();
             }
         }
 
@@ -1405,9 +1404,7 @@ public class UIManager : MonoBehaviour
 
     private int NumberVictoriesGame(int gameType)
     {
-        int numberVictories = 0;
-        numberVictories = PlayerPrefs.GetInt("NumberVictoriesGame" + gameType.ToString());
-        return numberVictories;
+        return PlayerPrefs.GetInt("NumberVictoriesGame" + gameType.ToString());
     }
 
     public bool TrophyNumberVictories(int numberVictories, int gameType)
@@ -1490,8 +1487,7 @@ public class UIManager : MonoBehaviour
     //Incrementa o número de vitórias de cada jogo
     public void IncrementNumberVictoriesGame(int gameType)
     {
-        int numeroVitorias = 0;
-        numeroVitorias = PlayerPrefs.GetInt("NumberVictoriesGame" + gameType.ToString());
+        int numeroVitorias = PlayerPrefs.GetInt("NumberVictoriesGame" + gameType.ToString());
         numeroVitorias++;
         PlayerPrefs.SetInt("NumberVictoriesGame" + gameType.ToString(), numeroVitorias);
     }
