@@ -1495,40 +1495,40 @@ public class UIManager : MonoBehaviour
     //Reset player prefs values
     public void ResetPlayerPrefs()
     {
-        //Trheste troféus para cinco vitórias
+        //Reseta troféus para cinco vitórias
         PlayerPrefs.SetInt("Trophy5VictoriesGame1", 0);
         PlayerPrefs.SetInt("Trophy5VictoriesGame2", 0);
         PlayerPrefs.SetInt("Trophy5VictoriesGame3", 0);
         PlayerPrefs.SetInt("Trophy5VictoriesGame4", 0);
 
 
-        //Trheste troféus para dez vitórias
+        //Reseta troféus para dez vitórias
         PlayerPrefs.SetInt("Trophy10VictoriesGame1", 0);
         PlayerPrefs.SetInt("Trophy10VictoriesGame2", 0);
         PlayerPrefs.SetInt("Trophy10VictoriesGame3", 0);
         PlayerPrefs.SetInt("Trophy10VictoriesGame4", 0);
 
 
-        //Trheste troféus para cinquenta vitórias
+        //Reseta troféus para cinquenta vitórias
         PlayerPrefs.SetInt("Trophy50VictoriesGame1", 0);
         PlayerPrefs.SetInt("Trophy50VictoriesGame2", 0);
         PlayerPrefs.SetInt("Trophy50VictoriesGame3", 0);
         PlayerPrefs.SetInt("Trophy50VictoriesGame4", 0);
 
 
-        //Trheste troféus para cem vitórias
+        //Reseta troféus para cem vitórias
         PlayerPrefs.SetInt("Trophy100VictoriesGame1", 0);
         PlayerPrefs.SetInt("Trophy100VictoriesGame2", 0);
         PlayerPrefs.SetInt("Trophy100VictoriesGame3", 0);
         PlayerPrefs.SetInt("Trophy100VictoriesGame4", 0);
 
-        //Trheste troféus para quinhentas vitórias
+        //Reseta troféus para quinhentas vitórias
         PlayerPrefs.SetInt("Trophy500VictoriesGame1", 0);
         PlayerPrefs.SetInt("Trophy500VictoriesGame2", 0);
         PlayerPrefs.SetInt("Trophy500VictoriesGame3", 0);
         PlayerPrefs.SetInt("Trophy500VictoriesGame4", 0);
 
-        //Trheste troféus para mil vitórias
+        //Reseta troféus para mil vitórias
         PlayerPrefs.SetInt("Trophy1000VictoriesGame1", 0);
         PlayerPrefs.SetInt("Trophy1000VictoriesGame2", 0);
         PlayerPrefs.SetInt("Trophy1000VictoriesGame3", 0);
